@@ -162,7 +162,7 @@ namespace TorneVel.QR
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 12.58995F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 12.59975F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 141F));
-            this.tableLayoutPanel1.Controls.Add(this.metroGridRoll, 3, 2);
+            this.tableLayoutPanel1.Controls.Add(this.metroGridRoll, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.metroButtonPrint, 4, 0);
             this.tableLayoutPanel1.Controls.Add(this.metroButtonCreate, 3, 0);
             this.tableLayoutPanel1.Controls.Add(this.basegroup, 1, 0);

@@ -87,7 +87,7 @@ namespace TorneVel.QR.Common
             return combinePathUser(new String[] { path });
         }
 
-        public static String combinePathUser(String[] path)
+        public static String combinePathUser(params String[] path)
         {
             // Gives paths such as LocalApplicationData\LanneLio\settings.xml for the input
             // "settings.xml".
