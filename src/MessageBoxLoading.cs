@@ -33,6 +33,8 @@ namespace TorneVel.QR
 
             // Called after the title and message are set, so the layout uses the chosen text.
             this.ArrangeApperance();
+            // 表示前に処理が終わってもCloseDialogで閉じられるよう、ハンドルを先に作成
+            this.CreateHandle();
         }
 
         /// <summary>
