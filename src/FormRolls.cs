@@ -545,6 +545,8 @@ namespace TorneVel.QR
 			System.Console.WriteLine("metroGridRoll_CellContentClick");
 			if (e.ColumnIndex == 0)
 			{
+				// MonoはチェックボックスでCurrentCellDirtyStateChangedを発火しないため、ここでもコミット
+				metroGridRoll.CommitEdit(DataGridViewDataErrorContexts.Commit);
 				//行が一つでもチェックボックスが入っていなかったら
 				if (metroGridRoll.Rows.Cast<DataGridViewRow>().Any(i => (bool)(i.Cells[e.ColumnIndex].Value ?? false) == false))
 				{
