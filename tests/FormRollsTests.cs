@@ -95,6 +95,23 @@ namespace TorneVel.QR.Tests
         }
 
         [Fact]
+        public void theLoadingBoxClosesWhenTheWorkEndsBeforeItShows()
+        {
+            using (var mb = new MessageBoxLoading(MessageBoxLoading.LoadingType.ApiAccess))
+            using (var guard = new System.Windows.Forms.Timer { Interval = 5000 })
+            {
+                var worker = new Thread(mb.CloseDialog);
+                worker.Start();
+                worker.Join(1000);
+                var left_open = false;
+                guard.Tick += (sender, e) => { left_open = true; mb.Close(); };
+                guard.Start();
+                mb.ShowDialog();
+                Assert.False(left_open);
+            }
+        }
+
+        [Fact]
         public void updateFetchesTheDevicesAgain()
         {
             using (var window = new Window().open())
