@@ -137,7 +137,6 @@ namespace TorneVel.QR
 
 			ALLbutton.Checked = false;
 
-			CompanyData company_data = (CompanyData)company.SelectedItem;
 			basegroups = new list_basegroup(login_id, password);
 			devices = new list_device(login_id, password, SelectedCompanyId);
 			basegroups.setParams(SelectedCompanyId);
@@ -306,12 +305,12 @@ namespace TorneVel.QR
 			// Cells[0] is the checkbox, Cells[1] DeviceId, Cells[2] DeviceName, following the
 			// column order set in the designer; an unset checkbox cell is null and counts as
 			// unchecked.
-			List<string> device_ids = ((DataGridView)metroGridRoll).Rows
+			List<string> device_ids = metroGridRoll.Rows
 			.Cast<DataGridViewRow>()
 			.Where(v => (bool)(v.Cells[0].Value ?? false))
 			.Select(x => (string)x.Cells[1].Value)
 			.ToList();
-			List<string> device_names = ((DataGridView)metroGridRoll).Rows
+			List<string> device_names = metroGridRoll.Rows
 			.Cast<DataGridViewRow>()
 			.Where(v => (bool)(v.Cells[0].Value ?? false))
 			.Select(x => (string)x.Cells[2].Value)
@@ -329,10 +328,8 @@ namespace TorneVel.QR
 			string error_message = null;
 
 			//ファイル作成中に、他の操作ができないように小さいフォームを表示し、非同期スレッドで動作する。
-			MessageBoxLoading.LoadingType type = MessageBoxLoading.LoadingType.CreateQR;
-
 			//処理中表示用のフォームを表示
-			using (var mb = new MessageBoxLoading(type))
+			using (var mb = new MessageBoxLoading(MessageBoxLoading.LoadingType.CreateQR))
 			{
 				// The work runs off the UI thread while ShowDialog blocks input; CloseDialog in
 				// finally ends the modal dialog even when CreateQR throws.
@@ -368,14 +365,13 @@ namespace TorneVel.QR
 
 		private void metroButtonPrint_Click(object sender, EventArgs e)
 		{
-			List<string> device_names = new List<string>();
-			List<string> selected_device_ids = ((DataGridView)metroGridRoll).Rows
+			List<string> selected_device_ids = metroGridRoll.Rows
 				.Cast<DataGridViewRow>()
 				.Where(v => (bool)(v.Cells[0].Value ?? false))
 				.Select(x => (string)x.Cells[1].Value)
 				.ToList();
 
-			device_names = ((DataGridView)metroGridRoll).Rows
+			List<string> device_names = metroGridRoll.Rows
 				.Cast<DataGridViewRow>()
 				.Where(v => (bool)(v.Cells[0].Value ?? false))
 				.Select(x => (string)x.Cells[2].Value)
@@ -390,18 +386,18 @@ namespace TorneVel.QR
 			{
 				// The folder path is the same on every pass; a PNG named after each device name
 				// must already exist in it, otherwise printing stops with the first missing one.
-				string createDiarList = FileUtil.combinePathUser(login_id, DIR, SelectedCompanyName, SelectedBaseGroupName, "");
-				FileUtil.createFileDirs(createDiarList);
-				if (!System.IO.File.Exists(System.IO.Path.Combine(createDiarList, device_names[i] +".png")))
+				string qr_dir = FileUtil.combinePathUser(login_id, DIR, SelectedCompanyName, SelectedBaseGroupName, "");
+				FileUtil.createFileDirs(qr_dir);
+				if (!System.IO.File.Exists(System.IO.Path.Combine(qr_dir, device_names[i] +".png")))
 				{
 					ControlUtil.error(this, "先にQRコードを作成してください");
 					return;
 				}
 			}
 
-			QRPrinter maker = new QRPrinter();
+			QRPrinter printer = new QRPrinter();
 
-			maker.PrintQR(login_id, SelectedCompanyName, SelectedBaseGroupName, device_names);
+			printer.PrintQR(login_id, SelectedCompanyName, SelectedBaseGroupName, device_names);
 		}
 
 		/// <summary>
