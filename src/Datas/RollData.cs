@@ -11,7 +11,7 @@ namespace TorneVel.QR.Datas
         /// </summary>
         internal const string DEVICE_ID_NOUSE = "XXXXXXXXXXXXXXXXXXXX";
 
-        #region	[Data鬯・ｽ・ｽ]
+        #region	[Data]
 
         public string DeviceId { get; set; }
         public string DeviceName { get; set; }
